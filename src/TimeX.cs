@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class TimeX : MonoBehaviour {
+	 /// <summary>
+	 /// One scale per Unity layer; 32 matches the number of layers a LayerMask can address, so
+	 /// index by layer number.
+	 /// </summary>
+	 static public float[] time = new float[32]; //LayerMask数に対応する配列の設置
+	void Awake(){
+	 for (int i=0; i<32; i++){
+		time[i] = 1; // 全LayerMaskの値を1に初期化する
+	 }
+	}
+}
